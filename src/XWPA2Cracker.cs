@@ -309,6 +309,7 @@ public class XWPA2Cracker : MonoBehaviour
         XWifi10SecInt = XWifiWidget.GetComponent<XWifiWidgetControl>().XWifi10SecLvl;
         XWifi11SecInt = XWifiWidget.GetComponent<XWifiWidgetControl>().XWifi11SecLvl;
         XWifi12SecInt = XWifiWidget.GetComponent<XWifiWidgetControl>().XWifi12SecLvl;
+        XWifi13SecInt = XWifiWidget.GetComponent<XWifiWidgetControl>().XWifi13SecLvl;
 
 
         // A level outside 0 to 4 leaves the previous label in place, which starts as the field's
