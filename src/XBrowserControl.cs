@@ -716,6 +716,7 @@ public class XBrowserControl : MonoBehaviour
         // The result text and the server board are hidden so that only the intro console shows
         // during stage 1.
         XDDoSAttackMainText.SetActive(false);
+        XDDoSIntroText.SetActive(true);
         XBotNetDDoSAttackPanel.SetActive(true);
         XDNSServers.SetActive(false);
         XDDoSAttackStage = 1;
@@ -753,8 +754,7 @@ public class XBrowserControl : MonoBehaviour
             ">|S-chain|-<>-127.0.0.1:9050-<><>-" + XRandomIP1 + "-|S-chain|-<>-" + XRandomIP2 + ":9050-<><>-" + 
             XRandomIP1 + "-|S-chain|-<[...]>-" + XRandomIP3 + ":9050-<><>-203.0.113.66";
         yield return new WaitForSeconds(1.5f);
-        // The intro text is hidden here and nothing shown re-enables it. A later run writes its
-        // lines into an inactive object unless something else turns it back on.
+        // The intro text is hidden here; XStartDDoSAttackButton shows it again for the next run.
         XDDoSIntroText.SetActive(false);
         XDNSServers.SetActive(true);
         // Stage 2 is held only until XStartDNSGame, a few lines below, moves it to 3 in the same
