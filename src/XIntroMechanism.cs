@@ -184,6 +184,9 @@ public class XIntroMechanism : MonoBehaviour
         {
             Debug.Log(XOptionsLanguage);
             Debug.Log("settins loaded, not first run");
+            // The labels are refreshed before continuing, because XOKContinue hides the panel and
+            // GameObject.Find skips inactive objects.
+            XUpdateLanguagePanel();
             // With no stored language, a later launch stays on the language panel instead of
             // loading the main scene. This lets the player pick one before going on.
             if (XOptionsLanguage != string.Empty)
@@ -192,10 +195,6 @@ public class XIntroMechanism : MonoBehaviour
             }
         }
 
-
-        // Refreshes the labels on every path. On the direct path the scene load has only been
-        // requested here, and the panel is still present during this call.
-        XUpdateLanguagePanel();
 
     }
 
