@@ -104,7 +104,7 @@ public static class Scenes {
 
 		desk.XSecondaryPrograms = new[] { missions, store.gameObject, email.gameObject, statistics.gameObject, smiley.gameObject };
 
-		Theme("XThemedImage").XisButton = false;
+		Theme("XThemedImage");
 		Theme("XThemedButton").XisButton = true;
 
 		GameObject timer = new GameObject("XPuzzleTimer");
