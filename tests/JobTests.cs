@@ -39,6 +39,7 @@ public class JobTests : GameTest {
 		PlayerPrefs.SetFloat("XPlayerCash", 1234);
 		PlayerLoop.Frame();
 		Assert.Equal(Scenes.Desktop, PlayerLoop.Scene);
+		Assert.True(Shown("XDeskTopMessageBox"));
 		Assert.DoesNotContain("Exception", Printed.ToString());
 
 		PlayerPrefs.SetString("XFirstRun", "XChangingLanguage");

@@ -42,16 +42,15 @@ namespace UnityEngine
 			Refresh();
 		}
 
-		/// <summary>One frame: due Starts, every Update, due coroutines, then a requested scene load.</summary>
+		/// <summary>
+		/// One frame: due Starts, every Update, due coroutines, then a requested scene load, whose
+		/// scripts get their Start at once, before the next frame and before any input is handled.
+		/// </summary>
 		public static void Frame()
 		{
 			frame++;
 			var behaviours = Behaviours();
-			foreach (var behaviour in behaviours.Where(b => b.live && !b.started))
-			{
-				behaviour.started = true;
-				behaviour.Send("Start");
-			}
+			StartDue(behaviours);
 			foreach (var behaviour in behaviours)
 				if (behaviour.live && behaviour.started)
 					behaviour.Send("Update");
@@ -63,7 +62,10 @@ namespace UnityEngine
 			string name = requested;
 			requested = null;
 			if (scenes.ContainsKey(name))
+			{
 				Load(name);
+				StartDue(Behaviours());
+			}
 			else
 				Console.WriteLine("Scene '" + name + "' is not in this build; '" + Scene + "' stays loaded");
 		}
@@ -112,6 +114,15 @@ namespace UnityEngine
 		}
 
 		internal static void StopCoroutines(Behaviour owner) => coroutines.RemoveAll(c => c.owner == owner);
+
+		static void StartDue(List<Behaviour> behaviours)
+		{
+			foreach (var behaviour in behaviours.Where(b => b.live && !b.started))
+			{
+				behaviour.started = true;
+				behaviour.Send("Start");
+			}
+		}
 
 		static List<Behaviour> Behaviours() => objects.SelectMany(o => o.GetComponents<Behaviour>()).ToList();
 
