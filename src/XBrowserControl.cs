@@ -640,6 +640,7 @@ public class XBrowserControl : MonoBehaviour
         // Resets the phase to idle. The panels go back to the control view, ready for another
         // target or another start.
         XDDoSAttackStage = 0;
+        StopAllCoroutines();
     }
 
     public void XSelectTargetButton()
@@ -723,7 +724,9 @@ public class XBrowserControl : MonoBehaviour
         // The first console line is set here rather than in the coroutine. The coroutine appends
         // to it after its first wait.
         XDDoSIntroText.GetComponent<Text>().text = ">CONNECTING TO BOT NET ZOMBIES..";
-        // Runs about 13.5 seconds in total: 2.5 + 1.5 + 1.0 + 2.0 + 1.5 + 3.5 + 1.5.
+        // Runs about 13.5 seconds in total: 2.5 + 1.5 + 1.0 + 2.0 + 1.5 + 3.5 + 1.5. A run still
+        // going is stopped first, so a restart never has two consoles writing.
+        StopAllCoroutines();
         StartCoroutine(XDDoSAttackStage1());
     }
 

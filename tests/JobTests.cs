@@ -152,6 +152,15 @@ public class JobTests : GameTest {
 		Assert.Equal(0, browser.XDDoSAttackStage);
 		browser.XStartDDoSAttackButton();
 		Assert.True(Shown("XDDoSIntroText"));
+
+		PlayerLoop.Wait(5f);
+		browser.XStartDDoSAttackButton();
+		PlayerLoop.Wait(10f);
+		Assert.Equal(1, browser.XDDoSAttackStage);
+		Assert.True(Shown("XDDoSIntroText"));
+		browser.XStopDDoSAttackButton();
+		PlayerLoop.Wait(13.5f);
+		Assert.Equal(0, browser.XDDoSAttackStage);
 	}
 
 	[Fact]

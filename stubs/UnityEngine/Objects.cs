@@ -108,6 +108,8 @@ namespace UnityEngine
 	{
 		/// <summary>Runs the routine to its first yield at once; the player loop resumes it.</summary>
 		public Coroutine StartCoroutine(IEnumerator routine) => PlayerLoop.StartCoroutine(this, routine);
+
+		public void StopAllCoroutines() => PlayerLoop.StopCoroutines(this);
 	}
 
 	public sealed class Coroutine
