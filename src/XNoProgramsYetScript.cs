@@ -45,6 +45,10 @@ public class XNoProgramsYetScript : MonoBehaviour {
 			GameObject.Find("XDeskTop").GetComponent<XDesktopScript>().XStoreHolder.GetComponent<XStoreScript>().XSoftWareStoreSelect();
 			gameObject.SetActive(false);
 			break;
+			
+			default:
+			gameObject.SetActive(false);
+			break;
 		};
 	
 	}
