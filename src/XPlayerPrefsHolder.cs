@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Copies saved progress from PlayerPrefs into fields on scene start and handles the first launch.
@@ -36,7 +35,6 @@ public class XPlayerPrefsHolder : MonoBehaviour {
 	/// </summary>
 	public string XSaveGameStartingState = "XStartingNewGame";
 	
-	static Dictionary<string, int> wi;
 
 
 
