@@ -13,8 +13,8 @@ public class XWPA2Cracker : MonoBehaviour
     public GameObject XStep1Text;
     public GameObject XCancelAttackButton;
     public GameObject XSelectNetworkButton;
-    private int XPin1;
-    private int XCheckWPSPIN;
+    private int XNewKeyIndex;
+    private int XFramesSinceKeyTyped;
     public GameObject XWPA2KeyText;
     public GameObject XLaunchPanel;
     public GameObject XCrackingPanel;
@@ -96,9 +96,9 @@ public class XWPA2Cracker : MonoBehaviour
         // The seed comes from the clock's ticks cast to int, which keeps only the low 32 bits.
         // Each selection is therefore reseeded from the current time before a key text is picked.
         UnityEngine.Random.seed = (int)System.DateTime.Now.Ticks;
-        // The int overload of Range excludes its upper bound, so XPin1 falls between 0 and 9.
-        XPin1 = UnityEngine.Random.Range(0, 10);
-        switch (XPin1)
+        // The int overload of Range excludes its upper bound, so XNewKeyIndex is 0 to 9.
+        XNewKeyIndex = UnityEngine.Random.Range(0, 10);
+        switch (XNewKeyIndex)
         {
             case 0: XWPANewKey = "fc8154f44b57de8af4e2"; break;
             case 1: XWPANewKey = "g56vi25D0s24s90fse24"; break;
@@ -472,11 +472,11 @@ public class XWPA2Cracker : MonoBehaviour
         // so the reward waits for the animation plus a short hold.
         if (XCrackingState == 3 && XWPA2KeyText.GetComponent<TW_RandomText>().ORIGINAL_TEXT == XWPA2KeyText.GetComponent<Text>().text)
         {
-            XCheckWPSPIN += 1;
+            XFramesSinceKeyTyped += 1;
             // The counter rises once per frame, so the cracked message appears about 200 frames
             // after the key is fully typed. That is roughly 3.4 seconds at 60 fps, and the wait
             // depends on frame rate rather than time.
-            if (XCheckWPSPIN > 200)
+            if (XFramesSinceKeyTyped > 200)
             {
                 XStep1Text.GetComponent<Text>().text = "WPA2 PASSWORD CRACKED SUCCESFULLY!!";
                 // Setting the state to 4 right away stops this block from running again next
@@ -667,8 +667,8 @@ public class XWPA2Cracker : MonoBehaviour
 
                 XStep1Text.GetComponent<Text>().text = "CRACKING WPA2 KEY... PLEASE WAIT!";
                 XWPA2KeyText.GetComponent<Text>().text = "";
-                XPin1 = UnityEngine.Random.Range(0, 10);
-                switch (XPin1)
+                XNewKeyIndex = UnityEngine.Random.Range(0, 10);
+                switch (XNewKeyIndex)
                 {
                     case 0: XWPANewKey = "fc8154f44b57de8af4e2"; break;
                     case 1: XWPANewKey = "g56vi25D0s24s90fse24"; break;
@@ -697,7 +697,7 @@ public class XWPA2Cracker : MonoBehaviour
                     case 3: XAnimationDelay = 450; break;
                     case 4: XAnimationDelay = 600; break;
                 }
-                XCheckWPSPIN = 0;
+                XFramesSinceKeyTyped = 0;
                 // The timeout is set before the typewriter starts so the new speed applies to this
                 // run.
                 XWPA2KeyText.GetComponent<TW_RandomText>().timeOut = XAnimationDelay;
